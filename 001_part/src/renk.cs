@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class renk : MonoBehaviour {
+	public Texture2D GasPedal;
+	public GUITexture GasButton;
+	public Texture2D GasPedalopak;
+	void Start () {
+		// Opak texture is the released look; Update swaps to GasPedal while a finger moves on the
+		// button.
+		guiTexture.texture = GasPedalopak;
+		
+	}
+	void Awake () {
+		GasButton = GameObject.Find ("GasPedal").guiTexture;
+	}
+	
+	void Update () {
+		foreach (Touch Dokunma in Input.touches) {
+			if (Dokunma.phase == TouchPhase.Moved && GasButton.HitTest(Dokunma.position)){
+				guiTexture.texture = GasPedal;
+			}
+			else if (Dokunma.phase == TouchPhase.Ended&& GasButton != null){
+				guiTexture.texture = GasPedalopak;
+			}
+		}
+	
+	}
+}
