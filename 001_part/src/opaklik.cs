@@ -3,6 +3,7 @@ using UnityEngine;
 public class opaklik : MonoBehaviour {
 
 	public GUITexture pedal;
+	private int parmakId = -1;
 
 	void Update()
 	{
@@ -11,13 +12,15 @@ public class opaklik : MonoBehaviour {
 			// Only a moving touch dims the pedal; a finger held still leaves the alpha unchanged.
 			if (dokunus.phase == TouchPhase.Moved && pedal.HitTest(dokunus.position))
 			{
+				parmakId = dokunus.fingerId;
 				float opaklik = 0.255f;
 				Color renk = pedal.color;
 				renk.a = opaklik;
 				pedal.color = renk;		
 			}
 
-			else if (dokunus.phase == TouchPhase.Ended && pedal != null)
+			// Only the finger that dimmed the pedal brings it back, wherever it ends.
+			else if (dokunus.phase == TouchPhase.Ended && pedal != null && dokunus.fingerId == parmakId)
 			{
 				float opaklikk = 0.64f;
 				Color renkk = pedal.color;

@@ -7,6 +7,7 @@ using System.Collections;
 public class restart : MonoBehaviour {
    
 	public GUITexture Restart;
+	private bool gecisBasladi;
 	
 	// Use this for initialization
 	void Start () {
@@ -16,8 +17,9 @@ public class restart : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		foreach(Touch touch in Input.touches){
-			if(Restart.HitTest(touch.position) && touch.phase == TouchPhase.Began)
+			if(Restart.HitTest(touch.position) && touch.phase == TouchPhase.Began && !gecisBasladi)
             {
+                gecisBasladi = true;
                 ReklamScript.InsterstitialGoster();
                 // The one-second delay runs on scaled time, so it needs a nonzero Time.timeScale.
                 StartCoroutine(SahneGecis());

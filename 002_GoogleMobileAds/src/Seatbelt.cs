@@ -27,6 +27,8 @@ public class seatbelt : MonoBehaviour {
 				// at the end of the frame.
 				Destroy(seatbelt1);
                 Destroy(seatbelt2);
+				// Without its texture there is nothing left to blink, so this script stops too.
+				enabled = false;
 			}
 		}
 	}

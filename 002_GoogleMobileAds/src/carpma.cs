@@ -13,7 +13,7 @@ public class carpma : MonoBehaviour {
 		{
 			// Only a hit on an object named exactly Engel restarts the stage; other collisions are
 			// ignored.
-			if(col.gameObject.name=="Engel")
+			if(col.gameObject.name=="Engel" && !Resim.enabled)
 			{
 				ReklamScript.InsterstitialGoster();
 				StartCoroutine(SahneGecis());

@@ -17,7 +17,7 @@ public class gecis35 : MonoBehaviour {
 		{
 		    // Only a touch that begins on the button counts, so a held or dragged finger does not
 		    // trigger it again.
-		    if(gecis.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Began)
+		    if(gecis.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Began && !Loading.enabled)
 			{
 				Loading.enabled=true;
 				ReklamScript.InsterstitialGoster();

@@ -3,6 +3,7 @@ using System.Collections;
 
 public class stagemenugecis : MonoBehaviour {
 	 public GUITexture menu;
+	 private bool gecisBasladi;
 	// Use this for initialization
 	void Start () {
 	
@@ -15,8 +16,9 @@ public class stagemenugecis : MonoBehaviour {
 		{
 		    // Only a touch that begins on the menu button counts, so a held finger does not
 		    // trigger again.
-		    if(menu.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Began)
+		    if(menu.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Began && !gecisBasladi)
 			{
+				gecisBasladi = true;
 				ReklamScript.InsterstitialGoster();
 				StartCoroutine(SahneGecis());
 				}
