@@ -14,7 +14,7 @@ public class DireksiyonAndroid : MonoBehaviour {
     private bool direksiyonTutuluyor;
     private Rect direksiyonKonum;
     private Vector2 direksiyonMerkez;
-    private float direksiyonEskiEgim;
+    private float direksiyonEskiAci;
     private int parmakId = -1;
 
     void Start () {
@@ -52,10 +52,10 @@ public class DireksiyonAndroid : MonoBehaviour {
         if(Vector2.Distance(guncelParmakKonum, direksiyonMerkez) <= 20.0f)
         {}
         else if(guncelParmakKonum.x > direksiyonMerkez.x)
-            direksiyonEgim-=mevcutAci-direksiyonEskiEgim;
+            direksiyonEgim-=mevcutAci-direksiyonEskiAci;
 
         else
-            direksiyonEgim+=mevcutAci-direksiyonEskiEgim;
+            direksiyonEgim+=mevcutAci-direksiyonEskiAci;
 
         if(direksiyonEgim > maksimumDonusAcisi)
              direksiyonEgim = maksimumDonusAcisi;
@@ -67,13 +67,13 @@ public class DireksiyonAndroid : MonoBehaviour {
 
             // Each frame adds only the angle change, so several full turns can add up to the
             // clamp.
-            direksiyonEskiEgim = mevcutAci;
+            direksiyonEskiAci = mevcutAci;
         } else {
             foreach (Touch dokunus in Input.touches)
                 if (dokunus.phase == TouchPhase.Began)
                     if (direksiyonKonum.Contains (new Vector2 (dokunus.position.x, Screen.height-dokunus.position.y))) {
                         direksiyonTutuluyor = true;
-                        direksiyonEskiEgim = Vector2.Angle (Vector2.up, dokunus.position-direksiyonMerkez);
+                        direksiyonEskiAci = Vector2.Angle (Vector2.up, dokunus.position-direksiyonMerkez);
                         parmakId = dokunus.fingerId;
                     }
             // Spring back by a fixed amount per second, snapping to zero instead of overshooting.
