@@ -13,19 +13,17 @@ public class opaklik : MonoBehaviour {
 			if (dokunus.phase == TouchPhase.Moved && pedal.HitTest(dokunus.position))
 			{
 				parmakId = dokunus.fingerId;
-				float opaklik = 0.255f;
 				Color renk = pedal.color;
-				renk.a = opaklik;
+				renk.a = 0.255f;
 				pedal.color = renk;		
 			}
 
 			// Only the finger that dimmed the pedal brings it back, wherever it ends.
 			else if (dokunus.phase == TouchPhase.Ended && pedal != null && dokunus.fingerId == parmakId)
 			{
-				float opaklikk = 0.64f;
-				Color renkk = pedal.color;
-				renkk.a = opaklikk;
-				pedal.color = renkk;		
+				Color renk = pedal.color;
+				renk.a = 0.64f;
+				pedal.color = renk;		
 
 			}
 		}
