@@ -9,7 +9,7 @@ public class exit : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		//Dokunma algýlama bölümü.
+		//Dokunma algılama bölümü.
 		foreach (Touch dokunma in Input.touches)
 		{
 		    // A touch beginning on the Exit texture quits the app; in the editor Application.Quit

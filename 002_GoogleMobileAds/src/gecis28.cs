@@ -12,7 +12,7 @@ public class gecis28 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		//Dokunma algýlama bölümü.
+		//Dokunma algılama bölümü.
 		foreach (Touch dokunma in Input.touches)
 		{
 		    // Only a touch that begins on the button counts, so a held or dragged finger does not

@@ -11,7 +11,7 @@ public class stagemenugecis : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		//Dokunma algýlama bölümü.
+		//Dokunma algılama bölümü.
 		foreach (Touch dokunma in Input.touches)
 		{
 		    // Only a touch that begins on the menu button counts, so a held finger does not
